@@ -29,6 +29,9 @@ namespace Q1
         private void InitializeComponent()
         {
             this.menuMain = new System.Windows.Forms.MenuStrip();
+            this.mnuProgram = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRead = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuWrite = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuFunction = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuKey = new System.Windows.Forms.ToolStripMenuItem();
@@ -37,18 +40,47 @@ namespace Q1
             this.mnuLanguage = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEnglish = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuChinese = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPassword = new System.Windows.Forms.ToolStripMenuItem();
+            this.lblPort = new System.Windows.Forms.ToolStripLabel();
+            this.cmbPort = new System.Windows.Forms.ToolStripComboBox();
+            this.statusMain = new System.Windows.Forms.StatusStrip();
+            this.prgProgram = new System.Windows.Forms.ToolStripProgressBar();
             this.menuMain.SuspendLayout();
+            this.statusMain.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuMain
             // 
             this.menuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuProgram,
             this.mnuEdit,
-            this.mnuSetting});
+            this.mnuSetting,
+            this.lblPort,
+            this.cmbPort});
             this.menuMain.Location = new System.Drawing.Point(0, 0);
             this.menuMain.Name = "menuMain";
             this.menuMain.Size = new System.Drawing.Size(784, 24);
             this.menuMain.TabIndex = 0;
+            // 
+            // mnuProgram
+            // 
+            this.mnuProgram.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuRead,
+            this.mnuWrite});
+            this.mnuProgram.Name = "mnuProgram";
+            this.mnuProgram.Text = "&Program";
+            // 
+            // mnuRead
+            // 
+            this.mnuRead.Name = "mnuRead";
+            this.mnuRead.Text = "&Read from Radio";
+            this.mnuRead.Click += new System.EventHandler(this.mnuRead_Click);
+            // 
+            // mnuWrite
+            // 
+            this.mnuWrite.Name = "mnuWrite";
+            this.mnuWrite.Text = "&Write to Radio";
+            this.mnuWrite.Click += new System.EventHandler(this.mnuWrite_Click);
             // 
             // mnuEdit
             // 
@@ -80,7 +112,8 @@ namespace Q1
             // mnuSetting
             // 
             this.mnuSetting.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuLanguage});
+            this.mnuLanguage,
+            this.mnuPassword});
             this.mnuSetting.Name = "mnuSetting";
             this.mnuSetting.Text = "&Setting";
             // 
@@ -104,11 +137,43 @@ namespace Q1
             this.mnuChinese.Text = "中文";
             this.mnuChinese.Click += new System.EventHandler(this.mnuChinese_Click);
             // 
+            // mnuPassword
+            // 
+            this.mnuPassword.Name = "mnuPassword";
+            this.mnuPassword.Text = "&Password...";
+            this.mnuPassword.Click += new System.EventHandler(this.mnuPassword_Click);
+            // 
+            // lblPort
+            // 
+            this.lblPort.Name = "lblPort";
+            this.lblPort.Text = "Port";
+            // 
+            // cmbPort
+            // 
+            this.cmbPort.Name = "cmbPort";
+            this.cmbPort.Size = new System.Drawing.Size(160, 23);
+            this.cmbPort.TextChanged += new System.EventHandler(this.cmbPort_TextChanged);
+            // 
+            // statusMain
+            // 
+            this.statusMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.prgProgram});
+            this.statusMain.Location = new System.Drawing.Point(0, 539);
+            this.statusMain.Name = "statusMain";
+            this.statusMain.Size = new System.Drawing.Size(784, 22);
+            this.statusMain.TabIndex = 1;
+            // 
+            // prgProgram
+            // 
+            this.prgProgram.Name = "prgProgram";
+            this.prgProgram.Size = new System.Drawing.Size(200, 16);
+            // 
             // FormMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(784, 561);
+            this.Controls.Add(this.statusMain);
             this.Controls.Add(this.menuMain);
             this.IsMdiContainer = true;
             this.MainMenuStrip = this.menuMain;
@@ -116,8 +181,11 @@ namespace Q1
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Programming Software";
             this.Load += new System.EventHandler(this.FormMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
             this.menuMain.ResumeLayout(false);
             this.menuMain.PerformLayout();
+            this.statusMain.ResumeLayout(false);
+            this.statusMain.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -126,6 +194,9 @@ namespace Q1
         #endregion
 
         private System.Windows.Forms.MenuStrip menuMain;
+        private System.Windows.Forms.ToolStripMenuItem mnuProgram;
+        private System.Windows.Forms.ToolStripMenuItem mnuRead;
+        private System.Windows.Forms.ToolStripMenuItem mnuWrite;
         private System.Windows.Forms.ToolStripMenuItem mnuEdit;
         private System.Windows.Forms.ToolStripMenuItem mnuFunction;
         private System.Windows.Forms.ToolStripMenuItem mnuKey;
@@ -134,5 +205,10 @@ namespace Q1
         private System.Windows.Forms.ToolStripMenuItem mnuLanguage;
         private System.Windows.Forms.ToolStripMenuItem mnuEnglish;
         private System.Windows.Forms.ToolStripMenuItem mnuChinese;
+        private System.Windows.Forms.ToolStripMenuItem mnuPassword;
+        private System.Windows.Forms.ToolStripLabel lblPort;
+        private System.Windows.Forms.ToolStripComboBox cmbPort;
+        private System.Windows.Forms.StatusStrip statusMain;
+        private System.Windows.Forms.ToolStripProgressBar prgProgram;
     }
 }
