@@ -1422,11 +1422,11 @@ namespace Q1
                         tmpValue = 0;
                     }
                     // Zero, negative or unparsable text falls back to 67.0, the lowest listed
-                    // tone.
+                    // tone, written as the list writes it in this language.
                     if (tmpValue <= 0)
                     {
-                        cmb.Text = "67.0";
-                        strTemp = "67.0";
+                        strTemp = (67.0).ToString("F1", cultureInfo);
+                        cmb.Text = strTemp;
                     }
                     else
                     {

@@ -18,6 +18,7 @@ namespace Q1
         public void LoadLanguage()
         {
             cmbPF1.Items.Clear();
+            cmbPF2.Items.Clear();
             if (ShareData.English)
             {
                 this.Text = "Key Setting";

@@ -121,6 +121,38 @@ namespace Q1.Tests
         }
 
         [Fact]
+        public void KeySettingRefillsBothListsOnLanguageSwitch()
+        {
+            using (FormMain main = Ui.Start())
+            {
+                FormKey form = Ui.Open<FormKey>(main, "mnuKey");
+                Ui.Find<ComboBox>(form, "cmbPF2").SelectedIndex = 3;
+                Ui.Click(main, "mnuChinese");
+                Assert.Equal(6, Ui.Find<ComboBox>(form, "cmbPF2").Items.Count);
+                Assert.Equal("扰频器", Ui.Find<ComboBox>(form, "cmbPF2").Text);
+                Assert.Equal(0x08, ShareData.DataList[MainSet + 14]);
+            }
+        }
+
+        [Fact]
+        public void ZeroToneFallsBackTo67HzInBothLanguages()
+        {
+            using (FormMain main = Ui.Start())
+            {
+                FormChannelEdit form = Ui.Open<FormChannelEdit>(main, "mnuChannelEdit");
+                Ui.Enter(Ui.Find<TextBox>(form, "txtRxFreq"), "145,125");
+                Ui.Enter(Ui.Find<ComboBox>(form, "cmbDecode"), "0");
+                Assert.Equal(new byte[] { 0x9E, 0x02 }, Ui.Bytes(16 + 8, 2));
+                Assert.Equal("67,0", Ui.Find<ComboBox>(form, "cmbDecode").Text);
+
+                Ui.Click(main, "mnuChinese");
+                Ui.Enter(Ui.Find<ComboBox>(form, "cmbEncode"), "0");
+                Assert.Equal(new byte[] { 0x9E, 0x02 }, Ui.Bytes(16 + 10, 2));
+                Assert.Equal("67.0", Ui.Find<ComboBox>(form, "cmbEncode").Text);
+            }
+        }
+
+        [Fact]
         public void EachDialogOpensOnceAndAgainAfterItCloses()
         {
             using (FormMain main = Ui.Start())
