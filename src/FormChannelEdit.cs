@@ -844,11 +844,11 @@ namespace Q1
                 //获取TxPower
                 tmpbyte = (byte)((ShareData.DataList[tmpPos + 13] & 0x60) >> 5);
                 // The power field is bits 6-5 of byte 13: 0 means Middle, 1 High and 2 Low. A
-                // field of 3 shows as High, and its two bits are cleared in the image.
+                // field of 3 shows as High, and its bit 6 is cleared so the image holds High.
                 if (tmpbyte > 2)
                 {
                     tmpbyte = ShareData.DataList[tmpPos + 13];
-                    ShareData.DataList[tmpPos + 13] = (byte)(tmpbyte & 0x9f);
+                    ShareData.DataList[tmpPos + 13] = (byte)(tmpbyte & 0xbf);
                     if (ShareData.English)
                     {
                         strValue = "High";
@@ -1187,10 +1187,11 @@ namespace Q1
                     }
                     // These fixed bytes are written after the selections above, so they replace
                     // whatever those selections' event handlers wrote into bytes 12, 13 and 15.
-                    // 0x30 is the High power field 0x20 plus the wide bit 0x10.
+                    // 0x30 is the High power field 0x20 plus the wide bit 0x10. 0xF0 holds scramble
+                    // group 1 (0) in its low three bits.
                     ShareData.DataList[(row / 30) * 32 + 16 + row * 16 + 12] = 0x00;
                     ShareData.DataList[(row / 30) * 32 + 16 + row * 16 + 13] = 0x30;
-                    ShareData.DataList[(row / 30) * 32 + 16 + row * 16 + 15] = 0xf7;
+                    ShareData.DataList[(row / 30) * 32 + 16 + row * 16 + 15] = 0xf0;
                     // Sets this channel's scan bit to match the checked chkScanAdd.
                     tmpbyte = (byte)(1 << (row % 8));
                     ShareData.DataList[ShareData.cnScanListStartH * 256 + ShareData.cnScanListStartL + row / 8] = (byte)(ShareData.DataList[ShareData.cnScanListStartH * 256 + ShareData.cnScanListStartL + row / 8] | tmpbyte);
@@ -1198,7 +1199,7 @@ namespace Q1
                 // Packs the frequency as eight BCD digits, lowest pair first. Parsing a decimal
                 // pair as hex turns 25 into 0x25. Example: 145.12500 gives 14512500, stored as
                 // bytes 0x00, 0x25, 0x51, 0x14.
-                tmpValue = (int)(tmpFreqValue * 100000);
+                tmpValue = (int)Math.Round(tmpFreqValue * 100000);
                 tmpStr = string.Format("{0}", tmpValue % 100);
                 tmpInt = int.Parse(tmpStr, System.Globalization.NumberStyles.HexNumber);
                 ShareData.DataList[(row / 30) * 32 + 16 + row * 16] = (byte)tmpInt;
@@ -1218,7 +1219,7 @@ namespace Q1
                     ChangeState(true);
                     txtTxFreq.Text = content;
 
-                    tmpValue = (int)(tmpFreqValue * 100000);
+                    tmpValue = (int)Math.Round(tmpFreqValue * 100000);
                     tmpStr = string.Format("{0}", tmpValue % 100);
                     tmpInt = int.Parse(tmpStr, System.Globalization.NumberStyles.HexNumber);
                     ShareData.DataList[(row / 30) * 32 + 16 + row * 16 + 4] = (byte)tmpInt;
@@ -1247,7 +1248,7 @@ namespace Q1
                         cmbEncode.Text = "无";
                     }
                 }
-                tmpValue = (int)(tmpFreqValue * 100000);
+                tmpValue = (int)Math.Round(tmpFreqValue * 100000);
                 tmpStr = string.Format("{0}", tmpValue % 100);
                 tmpInt = int.Parse(tmpStr, System.Globalization.NumberStyles.HexNumber);
                 ShareData.DataList[(row / 30) * 32 + 16 + row * 16 + 4] = (byte)tmpInt;
@@ -1406,7 +1407,7 @@ namespace Q1
                     index2 = index2 & 0xFF;
                     index1 = index1 | 0x20;
                     index4 = (byte)index2;    //取低8位
-                    if (strTemp.Substring(strTemp.Length - 1, 1) == "I")    //反码
+                    if (strApp[4] == 'I')    //反码
                     {
                         index1 = index1 | 0x80;
                     }

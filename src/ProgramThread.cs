@@ -554,8 +554,9 @@ namespace Q1
                         if (mbProgramStop)
                             return;
                         Array.Copy(readBuffer, 4, ShareData.DataList, mnProgramAddress, ShareData.cnReadFrameSize);     //save data
-                        // Progress grows by 6 per frame; 100 is sent separately when reading ends.
-                        mnProgressPos += 6;
+                        // Progress is 6 per frame read up to this one, so a frame read again after
+                        // a retry is not counted twice; 100 is sent separately when reading ends.
+                        mnProgressPos = (mnProgramAddress / ShareData.cnReadFrameSize + 1) * 6;
                         RaiseProgressEvent(mnProgressPos);
 
                         sendBytes[0] = 6;      //response RT29

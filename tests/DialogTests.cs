@@ -153,6 +153,35 @@ namespace Q1.Tests
         }
 
         [Fact]
+        public void ChannelEditStoresWhatItShows()
+        {
+            using (FormMain main = Ui.Start())
+            {
+                FormChannelEdit form = Ui.Open<FormChannelEdit>(main, "mnuChannelEdit");
+                Ui.Find<ComboBox>(form, "cmbChannel").SelectedIndex = 2;
+                int record = 16 + 2 * 16;
+
+                // 136.2 * 100000 is just under 13620000 in binary.
+                Ui.Enter(Ui.Find<TextBox>(form, "txtRxFreq"), "136,2");
+                Assert.Equal(new byte[] { 0x00, 0x00, 0x62, 0x13, 0x00, 0x00, 0x62, 0x13 }, Ui.Bytes(record, 8));
+                Assert.Equal(0, ShareData.DataList[record + 15] & 0x07);
+                // The fifth character decides N/I; the rest is ignored.
+                Ui.Enter(Ui.Find<ComboBox>(form, "cmbDecode"), "D754IN");
+                form.LoadConfig();
+                Assert.Equal("136,20000", Ui.Find<TextBox>(form, "txtRxFreq").Text);
+                Assert.Equal("D754I", Ui.Find<ComboBox>(form, "cmbDecode").Text);
+                Assert.Equal("1", Ui.Find<ComboBox>(form, "cmbScrambleType").Text);
+
+                // Channel 4 at 145.125 MHz with power field 3.
+                new byte[] { 0x00, 0x25, 0x51, 0x14 }.CopyTo(ShareData.DataList, record + 16);
+                ShareData.DataList[record + 16 + 13] = 0x70;
+                Ui.Find<ComboBox>(form, "cmbChannel").SelectedIndex = 3;
+                Assert.Equal("High", Ui.Find<ComboBox>(form, "cmbTxPower").Text);
+                Assert.Equal(1, (ShareData.DataList[record + 16 + 13] >> 5) & 3);
+            }
+        }
+
+        [Fact]
         public void EachDialogOpensOnceAndAgainAfterItCloses()
         {
             using (FormMain main = Ui.Start())
