@@ -679,7 +679,7 @@ namespace Q1
 
             //获取Decode
             strValue = "";
-            if (!string.IsNullOrEmpty(txtRxFreq.Text.ToString()))
+            if (!string.IsNullOrEmpty(txtRxFreq.Text))
             {
                 // Both bytes 0xFF means no tone. This test must come before the DCS test, because
                 // 0xFF also has the 0x20 bit set.
@@ -767,7 +767,7 @@ namespace Q1
             }
             //获取Encode
             strValue = "";
-            if (!string.IsNullOrEmpty(txtRxFreq.Text.ToString()))
+            if (!string.IsNullOrEmpty(txtRxFreq.Text))
             {
                 if (ShareData.DataList[tmpPos + 10] == 255 && ShareData.DataList[tmpPos + 11] == 255)
                 {
@@ -839,7 +839,7 @@ namespace Q1
             }
 
             strValue = "";
-            if (!string.IsNullOrEmpty(txtRxFreq.Text.ToString()))
+            if (!string.IsNullOrEmpty(txtRxFreq.Text))
             {
                 //获取TxPower
                 tmpbyte = (byte)((ShareData.DataList[tmpPos + 13] & 0x60) >> 5);
@@ -1345,7 +1345,7 @@ namespace Q1
 
             strTemp = strValue.ToUpper();
             // A case-insensitive match with Items[0] (None or 无) means no tone.
-            if (strTemp.ToUpper() != cmb.Items[0].ToString().ToUpper())      //对DCS、CTCSS进行判断
+            if (strTemp != cmb.Items[0].ToString().ToUpper())      //对DCS、CTCSS进行判断
             {
                 // A leading D selects DCS; anything else is parsed as a CTCSS frequency.
                 if (strTemp.Substring(0, 1) == "D")                  //DCS
@@ -1451,7 +1451,6 @@ namespace Q1
                     // low byte 0x75. Up to 254.1 the high byte is at most 0x09, so its 0x20 bit
                     // stays clear, and LoadConfig reads that as CTCSS.
                     index2 = (int)(double.Parse(strTemp, cultureInfo) * 10);
-                    index1 = index2 & 0xF00;
                     index1 = index2 / 256;
                     index2 = index2 & 0xFF;
                     index4 = (byte)index2;
@@ -1505,11 +1504,11 @@ namespace Q1
         {
             if (ShareData.English)
             {
-                MessageBox.Show((string)info, "System prompts", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(info, "System prompts", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                MessageBox.Show((string)info, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(info, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -1550,7 +1549,7 @@ namespace Q1
         {
             // Both '.' and ',' are let through because the decimal separator depends on the
             // language; CheckValue validates the result.
-            if ((e.KeyChar>='0' && e.KeyChar<='9') || e.KeyChar == '\b' || e.KeyChar.ToString() == "." || e.KeyChar.ToString() == ",")
+            if ((e.KeyChar>='0' && e.KeyChar<='9') || e.KeyChar == '\b' || e.KeyChar == '.' || e.KeyChar == ',')
             {
                 e.Handled = false;
             }
@@ -1563,7 +1562,7 @@ namespace Q1
         //输入Tx Frequency
         private void txtTxFreq_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar.ToString() == "." || e.KeyChar.ToString() == ",")
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar == '.' || e.KeyChar == ',')
             {
                 e.Handled = false;
             }
@@ -1734,7 +1733,7 @@ namespace Q1
 
         private void cmbDecode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar.ToString() == "." || e.KeyChar == 'D' || e.KeyChar == 'd' || e.KeyChar == 'N' || e.KeyChar == 'n' || e.KeyChar == 'I' || e.KeyChar == 'i' || e.KeyChar.ToString() == ",")
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar == '.' || e.KeyChar == 'D' || e.KeyChar == 'd' || e.KeyChar == 'N' || e.KeyChar == 'n' || e.KeyChar == 'I' || e.KeyChar == 'i' || e.KeyChar == ',')
             {
                 e.Handled = false;
             }
@@ -1746,7 +1745,7 @@ namespace Q1
 
         private void cmbEncode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar.ToString() == "." || e.KeyChar == 'D' || e.KeyChar == 'd' || e.KeyChar == 'N' || e.KeyChar == 'n' || e.KeyChar == 'I' || e.KeyChar == 'i' || e.KeyChar.ToString() == ",")
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar == '.' || e.KeyChar == 'D' || e.KeyChar == 'd' || e.KeyChar == 'N' || e.KeyChar == 'n' || e.KeyChar == 'I' || e.KeyChar == 'i' || e.KeyChar == ',')
             {
                 e.Handled = false;
             }
