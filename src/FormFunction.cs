@@ -16,7 +16,7 @@ namespace Q1
         /// </summary>
         public void LoadLanguage()
         {
-            int cnT;
+            int nIndex;
             // Clearing first stops a second call from adding the items twice. Clearing also drops
             // the selection, so LoadConfig must run after the lists are refilled.
             cmbTOT.Items.Clear();
@@ -27,9 +27,9 @@ namespace Q1
             cmbVoxDelay.Items.Clear();
             // Squelch levels are bare digits, so this list is filled the same way in both
             // languages.
-            for (cnT = 0; cnT <= 9; cnT++)
+            for (nIndex = 0; nIndex <= 9; nIndex++)
             {
-                cmbSQ.Items.Add(cnT.ToString());
+                cmbSQ.Items.Add(nIndex.ToString());
             }
             if (ShareData.English)
             {
@@ -39,15 +39,15 @@ namespace Q1
                 // List index n stands for n * 15 seconds, and index 0 is Off. For example, index
                 // 12 is 180 s and index 40 is 600 s. The stored byte is that index, so the item
                 // order must not change.
-                for (cnT = 1; cnT <= 40; cnT++)
+                for (nIndex = 1; nIndex <= 40; nIndex++)
                 {
-                    cmbTOT.Items.Add((cnT * 15).ToString());
+                    cmbTOT.Items.Add((nIndex * 15).ToString());
                 }
                 lblTOTWarning.Text = "TOT Warning Time[s]";
                 cmbTOTWarning.Items.Add("Off");
-                for (cnT = 1; cnT <= 10; cnT++)
+                for (nIndex = 1; nIndex <= 10; nIndex++)
                 {
-                    cmbTOTWarning.Items.Add(cnT.ToString());
+                    cmbTOTWarning.Items.Add(nIndex.ToString());
                 }
                 lblSQ.Text = "Squelch Level";
                 lblVoice.Text = "Voice Prompt";
@@ -61,9 +61,9 @@ namespace Q1
                 lblVoxLevel.Text = "VOX Level";
                 lblVoxDelay.Text = "VOX Delay";
                 cmbVoxLevel.Items.Add("Off");
-                for (cnT = 1; cnT <= 9; cnT++)
+                for (nIndex = 1; nIndex <= 9; nIndex++)
                 {
-                    cmbVoxLevel.Items.Add(cnT.ToString());
+                    cmbVoxLevel.Items.Add(nIndex.ToString());
                 }
 
                 // The delay byte is the index here, so 0 means 0.5 s and 5 means 3.0 s. Both
@@ -82,15 +82,15 @@ namespace Q1
                 this.Text = "功能设定";
                 lblTOT.Text = "超时定时器(TOT)[秒]";
                 cmbTOT.Items.Add("关");
-                for (cnT = 1; cnT <= 40; cnT++)
+                for (nIndex = 1; nIndex <= 40; nIndex++)
                 {
-                    cmbTOT.Items.Add((cnT * 15).ToString());
+                    cmbTOT.Items.Add((nIndex * 15).ToString());
                 }
                 lblTOTWarning.Text = "超时定时器预警[秒]";
                 cmbTOTWarning.Items.Add("关");
-                for (cnT = 1; cnT <= 10; cnT++)
+                for (nIndex = 1; nIndex <= 10; nIndex++)
                 {
-                    cmbTOTWarning.Items.Add(cnT.ToString());
+                    cmbTOTWarning.Items.Add(nIndex.ToString());
                 }
                 lblSQ.Text = "静噪等级";
                 lblVoice.Text = "提示音";
@@ -104,9 +104,9 @@ namespace Q1
                 lblVoxLevel.Text = "声控等级";
                 lblVoxDelay.Text = "声控延迟";
                 cmbVoxLevel.Items.Add("关");
-                for (cnT = 1; cnT <= 9; cnT++)
+                for (nIndex = 1; nIndex <= 9; nIndex++)
                 {
-                    cmbVoxLevel.Items.Add(cnT.ToString());
+                    cmbVoxLevel.Items.Add(nIndex.ToString());
                 }
 
                 cmbVoxDelay.Items.Add("0.5秒");
