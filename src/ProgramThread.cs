@@ -708,8 +708,9 @@ namespace Q1
                         RaiseProgressEvent(mnProgressPos);
                         mnProgramAddress += ShareData.cnWriteFrameSize;
                         // Without an admin password, writing stops after the last frame starting
-                        // at or below 736. With one, it continues up to 752, and the password
-                        // bytes are patched into DataList before those later frames are built.
+                        // at or below 736. With one, it continues up to the frame at cnPassword
+                        // (752), and the password bytes are patched into DataList before those
+                        // later frames are built.
                         if (mnProgramAddress > 736)
                         {
                             if (ShareData.WriteAdminPassword)
@@ -732,7 +733,7 @@ namespace Q1
                                 break;
                             }
                         }
-                        if (mnProgramAddress > 752)
+                        if (mnProgramAddress > ShareData.cnPassword)
                         {
                             mbProgramSuccess = true;
                             RaiseProgressEvent(100);
